@@ -19,9 +19,14 @@ namespace Example
                 MyColor.HSL hsl = MyColor.RGBtoHSL(rgb);
                 Console.WriteLine(hsl.Hue + " " + hsl.Sat + " " + hsl.Lum + " " + MyColor.RGBtoColor(rgb));
             }
+            else if (args.Length == 2 && args[0] == "char")
+            {
+                CharTable table = new CharTable();
+                Console.WriteLine(table.CHAR[table.index(args[1])]);
+            }
             else
             {
-                Console.WriteLine("usage: hsl H S L | rgb R G B");
+                Console.WriteLine("usage: hsl H S L | rgb R G B | char CODE");
             }
         }
     }
