@@ -153,9 +153,9 @@ namespace FF7
         public CharTable()
         {
             Count = 0;
-            System.IO.Stream strm = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("FF7.ffff.tbl");
+            using System.IO.Stream strm = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("FF7.ffff.tbl");
             System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
-            System.IO.StreamReader sr = new System.IO.StreamReader(strm, System.Text.Encoding.GetEncoding("GB2312"));
+            using System.IO.StreamReader sr = new System.IO.StreamReader(strm, System.Text.Encoding.GetEncoding("GB2312"));
             // The arrays hold 2729 entries, so a table with more than 2729 lines would overflow
             // them; the last slot is reserved for the empty "not found" character.
             this.CODE = new string[2729];
