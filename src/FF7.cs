@@ -96,19 +96,19 @@ namespace FF7
         }
         public static HSL RGBtoHSL(RGB rgb)
         {
-            double d, r, g, b, h, s, l;
+            double min, r, g, b, h, s, max;
             r = ((double)rgb.Red / 255);
             g = ((double)rgb.Green / 255);
             b = ((double)rgb.Blue / 255);
              h = 0;
             s=0;
 
-            l = (double)Math.Max(r, Math.Max(g, b));
-            d = (double)Math.Min(r, Math.Min(g, b));
+            max = (double)Math.Max(r, Math.Max(g, b));
+            min = (double)Math.Min(r, Math.Min(g, b));
             
-            double c = (l + d) / 2;
+            double l = (max + min) / 2;
             
-            if (l == d) 
+            if (max == min) 
             {
                 s = 0; h=0;
             }
@@ -116,12 +116,12 @@ namespace FF7
             {
                 // Saturation uses the HSL formula (max - min) over (max + min) when lightness is
                 // below one half, and over (2 - max - min) otherwise.
-                if (c < 0.5) s = ((l - d) / (l + d)); else s = (l - d) / (2 - l - d);
+                if (l < 0.5) s = ((max - min) / (max + min)); else s = (max - min) / (2 - max - min);
 
-                d = l - d;
+                double delta = max - min;
                 // The hue sector is picked by whichever channel holds the maximum, so that sector
                 // is measured in sixths of the circle before the division by 6.
-                if (r == l) h = (g - b) / d; else if (g == l) h = 2 + (b - r) / d; else h = 4 + (r - g) / d;
+                if (r == max) h = (g - b) / delta; else if (g == max) h = 2 + (b - r) / delta; else h = 4 + (r - g) / delta;
                 
                 h = h / 6;
                 // A red-dominant colour with blue above green gives a negative hue, which is
@@ -130,7 +130,7 @@ namespace FF7
             }
             double H = h * 240;
             double S = s * 240;
-            double L = c * 240;
+            double L = l * 240;
 
             // The casts truncate instead of rounding, so a colour taken through RGBtoHSL and then
             // HSLtoRGB may come back one step off.
