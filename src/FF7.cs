@@ -103,8 +103,8 @@ namespace FF7
              h = 0;
             s=0;
 
-            max = (double)Math.Max(r, Math.Max(g, b));
-            min = (double)Math.Min(r, Math.Min(g, b));
+            max = Math.Max(r, Math.Max(g, b));
+            min = Math.Min(r, Math.Min(g, b));
             
             double l = (max + min) / 2;
             
