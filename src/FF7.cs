@@ -179,20 +179,18 @@ namespace FF7
 
         public int Count;
 
-        public int index(string st)
+        public int index(string code)
         {
             // An unknown code returns 2728, the reserved slot whose CHAR is empty.
-            int rt = 2728;
             for (int i = 0; i < 2728; i++)
             {
-                if (st == CODE[i])
+                if (code == CODE[i])
                 {
-                    rt = i;
-                    return rt;
+                    return i;
                 }
             }
 
-            return rt;
+            return 2728;
         }
 
        
